@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace LionStudios.Suite.GDPR
+{
+public class GDPRLocalization : MonoBehaviour
+{
+
+	/// <summary>
+	/// Languages for which the dialog offers translated strings, set in the Inspector.
+	/// </summary>
+	public List<SystemLanguage> availableLanguages;
+
+	public void ParseStrings()
+	{
+	}
+}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace LionStudios.Suite.GDPR
+{
+public class GDPRScreenTwoControl : MonoBehaviour
+{
+	/// <summary>
+	/// Both layout groups are serialized references assigned in the Inspector, not created by this
+	/// component.
+	/// </summary>
+	[SerializeField]
+	private VerticalLayoutGroup _vertical;
+
+	[SerializeField]
+	private HorizontalLayoutGroup _horizontal;
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	private void EnforceScreen()
+	{
+	}
+}
+}
