@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LionStudios.Suite.Ads
 {
@@ -10,18 +11,17 @@ namespace LionStudios.Suite.Ads
     {
         public int Priority { get; }
 
-        static LionAds() { }
-        public void OnInitialize(global::LionStudios.Suite.Core.LionCoreContext ctx) { }
+        static LionAds() { _providers = new System.Collections.Generic.List<global::LionStudios.Suite.Ads.ILionAdProvider>(); }
+        public void OnInitialize(global::LionStudios.Suite.Core.LionCoreContext ctx) { _providers = global::LionStudios.Suite.Core.LionCore.CreateInstances<global::LionStudios.Suite.Ads.ILionAdProvider>(); }
 
         private static System.Collections.Generic.List<global::LionStudios.Suite.Ads.ILionAdProvider> _providers;
 
         /// <summary>
-        /// As shown, every provider lookup yields default(T), which is null for reference-type
-        /// providers.
+        /// The registered provider of type T, or default(T) where there is none.
         /// </summary>
         private static T GetProvider<T>() where T : global::LionStudios.Suite.Ads.ILionAdProvider
         {
-            return default(T);
+            return _providers.OfType<T>().FirstOrDefault();
         }
 
         /// <summary>
@@ -29,6 +29,10 @@ namespace LionStudios.Suite.Ads
         /// </summary>
         public static void LoadAds(global::LionStudios.Suite.Ads.LionAdTypeFlag adsToLoad = global::LionStudios.Suite.Ads.LionAdTypeFlag.All)
         {
+            foreach (global::LionStudios.Suite.Ads.ILionAdProvider provider in _providers)
+            {
+                provider.LoadAds(adsToLoad);
+            }
         }
 
         /// <summary>
@@ -38,11 +42,13 @@ namespace LionStudios.Suite.Ads
         public static void ShowRewarded<T>(string placement, int? level = default(int?), System.Collections.Generic.Dictionary<string, object> additionalData = default(System.Collections.Generic.Dictionary<string, object>))
             where T : global::LionStudios.Suite.Ads.ILionAdProvider
         {
+            ShowAd<T>(global::LionStudios.Suite.Ads.LionAdType.Rewarded, placement, level, additionalData);
         }
 
         public static void ShowBanner<T>(string placement, int? level = default(int?), System.Collections.Generic.Dictionary<string, object> additionalData = default(System.Collections.Generic.Dictionary<string, object>))
             where T : global::LionStudios.Suite.Ads.ILionAdProvider
         {
+            ShowAd<T>(global::LionStudios.Suite.Ads.LionAdType.Banner, placement, level, additionalData);
         }
 
         /// <summary>
@@ -51,6 +57,34 @@ namespace LionStudios.Suite.Ads
         public static void ShowAd<T>(global::LionStudios.Suite.Ads.LionAdType adType, string placement, int? level = default(int?), System.Collections.Generic.Dictionary<string, object> additionalData = default(System.Collections.Generic.Dictionary<string, object>))
             where T : global::LionStudios.Suite.Ads.ILionAdProvider
         {
+            T provider = GetProvider<T>();
+            if (provider == null)
+            {
+                global::UnityEngine.Debug.LogWarning("No ad provider of type " + typeof(T).Name);
+                return;
+            }
+            provider.ShowAd(adType, placement, level, additionalData);
         }
+    }
+
+    public interface ILionAdProvider
+    {
+        void LoadAds(global::LionStudios.Suite.Ads.LionAdTypeFlag adsToLoad);
+
+        void ShowAd(global::LionStudios.Suite.Ads.LionAdType adType, string placement, int? level, System.Collections.Generic.Dictionary<string, object> additionalData);
+    }
+
+    public enum LionAdType
+    {
+        Rewarded,
+        Banner
+    }
+
+    [System.Flags]
+    public enum LionAdTypeFlag
+    {
+        Rewarded = 1,
+        Banner = 2,
+        All = Rewarded | Banner
     }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace LionStudios.Localization
 {
@@ -10,10 +11,18 @@ namespace LionStudios.Localization
     {
         private void Start()
         {
+            Localize();
         }
 
         public void Localize()
         {
+            if (_Localized)
+            {
+                return;
+            }
+            Text text = gameObject.GetComponent<Text>();
+            text.text = Strings.Get(string.IsNullOrEmpty(keyword) ? text.text : keyword);
+            _Localized = true;
         }
 
         [SerializeField]

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 namespace LionStudios.Localization
@@ -62,7 +64,11 @@ namespace LionStudios.Localization
         {
             get
             {
-                return null;
+                if (strings == null)
+                {
+                    new GameObject("Strings").AddComponent<Strings>();
+                }
+                return strings;
             }
         }
 
@@ -70,22 +76,33 @@ namespace LionStudios.Localization
         {
             get
             {
-                return null;
+                return capslockBlackList;
+            }
+        }
+
+        // The override where it is enabled, else the device's language.
+        private SystemLanguage Language
+        {
+            get
+            {
+                return UnifyChineseLanguageDesignations(overrideDeviceLanguage ? languageOverride : Application.systemLanguage);
             }
         }
 
         private void Awake()
         {
+            strings = this;
+            ParseStringsFileImpl(Resources.Load<TextAsset>(stringsResourceFileName));
         }
 
         public static string Get(string keyword)
         {
-            return null;
+            return Instance.GetImpl(keyword);
         }
 
         private string GetImpl(string keyword)
         {
-            return null;
+            return translations.TryGetValue(FormatKey(keyword), out string translation) ? translation : keyword;
         }
 
         /// <summary>
@@ -93,34 +110,60 @@ namespace LionStudios.Localization
         /// </summary>
         public static void ParseStringsFile(List<SystemLanguage> expectedLanguages, string resourceFileName = "Strings")
         {
+            Instance.availableLanguages = expectedLanguages;
+            Instance.ParseStringsFileImpl(Resources.Load<TextAsset>(resourceFileName));
         }
 
         private void ParseStringsFileImpl(TextAsset dataset)
         {
+            if (dataset == null)
+            {
+                Debug.LogWarning("Strings file not found");
+                return;
+            }
+            // Splits a row at the commas outside double quotes.
+            string[][] rows = dataset.text.Split('\n').Where(row => row.Trim().Length > 0)
+                .Select(row => Regex.Split(row, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)").Select(cell => cell.Trim().Trim('"')).ToArray()).ToArray();
+            SetIndicies(rows[0], Language);
+            if (idIdx == -1 || translationIdx == -1)
+            {
+                Debug.LogWarning("Strings file has no ID or English column");
+                return;
+            }
+            foreach (string[] row in rows.Skip(1))
+            {
+                translations[FormatKey(row[idIdx])] = row[translationIdx];
+            }
         }
 
         private void SetIndicies(string[] headerRow, SystemLanguage deviceLanguage)
         {
+            idIdx = Array.IndexOf(headerRow, "ID");
+            translationIdx = availableLanguages != null && availableLanguages.Contains(deviceLanguage) ? Array.IndexOf(headerRow, deviceLanguage.ToString()) : -1;
+            if (translationIdx == -1)
+            {
+                translationIdx = Array.IndexOf(headerRow, SystemLanguage.English.ToString());
+            }
         }
 
         private SystemLanguage UnifyChineseLanguageDesignations(SystemLanguage language)
         {
-            return default(SystemLanguage);
+            return unifyChineseLanguages && language == SystemLanguage.Chinese ? SystemLanguage.ChineseSimplified : language;
         }
 
         private string FormatKey(string rawKey)
         {
-            return null;
+            return rawKey.Trim().ToLowerInvariant();
         }
 
         public static bool CheckIfEnglish()
         {
-            return default(bool);
+            return Instance.Language == SystemLanguage.English;
         }
 
         public static bool CheckIfNotCapsLockText()
         {
-            return default(bool);
+            return Instance.capslockBlackList.Contains(Instance.Language);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using LionStudios.Localization;
 using UnityEngine;
 
 namespace LionStudios.Suite.GDPR
@@ -13,6 +14,7 @@ public class GDPRLocalization : MonoBehaviour
 
 	public void ParseStrings()
 	{
+		Strings.ParseStringsFile(availableLanguages);
 	}
 }
 }

@@ -17,14 +17,19 @@ public class GDPRScreenTwoControl : MonoBehaviour
 
 	private void Start()
 	{
+		EnforceScreen();
 	}
 
 	private void Update()
 	{
+		EnforceScreen();
 	}
 
 	private void EnforceScreen()
 	{
+		bool portrait = Screen.height >= Screen.width;
+		_vertical.enabled = portrait;
+		_horizontal.enabled = !portrait;
 	}
 }
 }

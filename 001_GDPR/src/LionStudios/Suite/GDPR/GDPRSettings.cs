@@ -65,11 +65,19 @@ public class GDPRSettings : ScriptableObject
 
 	public static GDPRSettings Get()
 	{
-        return null;
+		if (_Settings == null)
+		{
+			_Settings = Resources.Load<GDPRSettings>(nameof(GDPRSettings)) ?? CreateInstance<GDPRSettings>();
+		}
+		return _Settings;
 	}
 
 	public static void AddPrivacyLink(string link)
 	{
+		if (!Get().privacyLinks.Contains(link))
+		{
+			Get().privacyLinks.Add(link);
+		}
 	}
 }
 }

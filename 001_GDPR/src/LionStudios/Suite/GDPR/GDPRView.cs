@@ -41,22 +41,68 @@ public class GDPRView : MonoBehaviour
 
 	private void Awake()
 	{
+		gdprSettings = GDPRSettings.Get();
+		fullTextList = gameObject.GetComponentsInChildren<Text>(true);
+		lastScale = 1f;
+		if (EventSystem.current == null)
+		{
+			_tmpEventSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
+		}
 	}
 
 	private void Start()
 	{
+		UpdateFormatting();
 	}
 
 	private void OnDisable()
 	{
+		if (_tmpEventSystem != null)
+		{
+			Destroy(_tmpEventSystem.gameObject);
+		}
 	}
 
 	public void UpdateFormatting()
 	{
+		foreach (Image image in backgroundImageList)
+		{
+			image.color = gdprSettings.backgroundColor;
+		}
+		foreach (Image image in secondaryImageList)
+		{
+			image.color = gdprSettings.secondaryColor;
+		}
+		foreach (Image image in borderImageList)
+		{
+			image.enabled = gdprSettings.showBorders;
+			image.color = gdprSettings.baseFontColor;
+		}
+		foreach (Text text in titleTextList)
+		{
+			text.color = gdprSettings.titleFontColor;
+		}
+		foreach (Text text in textList)
+		{
+			text.color = gdprSettings.baseFontColor;
+		}
+		foreach (Text text in fullTextList)
+		{
+			if (gdprSettings.font != null)
+			{
+				text.font = gdprSettings.font;
+			}
+		}
+		ScaleFonts(gdprSettings.fontScale);
 	}
 
 	public void ScaleFonts(float newScale)
 	{
+		foreach (Text text in fullTextList)
+		{
+			text.fontSize = Mathf.RoundToInt(text.fontSize / lastScale * newScale);
+		}
+		lastScale = newScale;
 	}
 }
 }

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace BribeNor
+{
+public class BribeNorSettings : ScriptableObject
+{
+}
+}

@@ -1,0 +1,6 @@
+namespace LionStudios.Suite.GDPR
+{
+public interface IBribeNor
+{
+}
+}
